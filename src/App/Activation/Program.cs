@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace App.Activation
@@ -38,7 +39,7 @@ namespace App.Activation
 
             foreach (var process in processes)
             {
-                if (process.ProcessName == processName)
+                if (process.ProcessName == processName || IsCopyUnderMono(process, processName))
                 {
                     count++;
                 }
@@ -50,6 +51,21 @@ namespace App.Activation
                 }
             }
             return false;
+        }
+        /// <summary>
+        /// Mono はほかのプロセスをランタイムの名前 (mono-sgen) で返すので、読み込まれたモジュールで判定する
+        /// </summary>
+        static bool IsCopyUnderMono(Process process, string processName)
+        {
+            try
+            {
+                return process.ProcessName.StartsWith("mono")
+                    && process.Modules.Cast<ProcessModule>().Any(module => module.ModuleName == processName + ".exe");
+            }
+            catch (Exception)
+            {
+                return false; // 終了した、または読めないプロセス
+            }
         }
     }
 }
