@@ -166,5 +166,15 @@ namespace App.Activation
         {
             return ((global::System.Drawing.Icon)(ResourceManager.GetObject(AppStrings.M(), resourceCulture)));
         }
+
+        internal static string LockText()
+        {
+            return ResourceManager.GetString(AppStrings.s(), resourceCulture);
+        }
+
+        internal static string UnlockText()
+        {
+            return ResourceManager.GetString(AppStrings.T(), resourceCulture);
+        }
     }
 }
