@@ -43,7 +43,7 @@ namespace Remote_Controller.Forms
         private void SetLocked(bool isLocked)
         {
             _isLocked = isLocked;
-            button_Lock.Text = isLocked ? Resources2.UnlockText() : Resources2.LockText();
+            button_Lock.Text = isLocked ? Resources.UnlockText() : Resources.LockText();
         }
 
         private void button_Lock_Click(object sender, EventArgs e)

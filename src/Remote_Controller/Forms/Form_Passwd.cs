@@ -53,11 +53,11 @@ namespace Remote_Controller.Forms
 
             InitializeComponent();
 
-            Text = Resources2.FormTitleText();
-            label_Passwd.Text = Resources2.PromptText();
-            checkBox_UnlockKeep.Text = Resources2.KeepUnlockText();
-            button_Enter.Text = Resources2.OkText();
-            button_Cancel.Text = Resources2.CancelText();
+            Text = Resources.FormTitleText();
+            label_Passwd.Text = Resources.PromptText();
+            checkBox_UnlockKeep.Text = Resources.KeepUnlockText();
+            button_Enter.Text = Resources.OkText();
+            button_Cancel.Text = Resources.CancelText();
 
             // Pressing Enter in the text box runs the same check as the OK button.
             AcceptButton = button_Enter;
@@ -81,7 +81,7 @@ namespace Remote_Controller.Forms
             // On a mismatch the box is cleared and the dialog stays open, so the user can retry.
             if (!encPasswd.Equals(currentPasswd))
             {
-                MessageBox.Show(Resources2.WrongPasswordMessage(), AppStrings.o(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Resources.WrongPasswordMessage(), AppStrings.o(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 textBox_Passwd.Text = string.Empty;
                 return;
             }

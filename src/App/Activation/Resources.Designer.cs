@@ -7,14 +7,14 @@ namespace App.Activation
     // クラスを再生成するには、ResGen を -str オプションまたは Visual Studio などを使用して再実行してください。
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources2
+    internal class Resources
     {
 
         private static global::System.Resources.ResourceManager resourceMan;
 
         private static global::System.Globalization.CultureInfo resourceCulture;
 
-        internal Resources2()
+        internal Resources()
         {
         }
 
@@ -28,7 +28,7 @@ namespace App.Activation
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("A.B", typeof(Resources2).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("A.B", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
