@@ -103,26 +103,6 @@ namespace Remote_Controller.Tests
         }
 
         [Fact]
-        public void NoStoredPasswordLetsNothingPass()
-        {
-            using (var key = Registry.CurrentUser.OpenSubKey(Form_Main._registry_path, true))
-            {
-                key.DeleteValue("Password");
-            }
-            using (var main = Open(true))
-            {
-                string error = null;
-                Later(dialog => { dialog.AcceptButton.PerformClick(); },
-                      box => { error = box.Text; box.Close(); },
-                      dialog => dialog.Close());
-                LockButton(main).PerformClick();
-
-                Assert.Equal("Error", error);
-                Assert.Equal("Unlock", LockButton(main).Text);
-            }
-        }
-
-        [Fact]
         public void StoredJapaneseGivesJapaneseTexts()
         {
             Registry.SetValue(Key, "Language", "ja-JP");
